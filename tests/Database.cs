@@ -1,0 +1,27 @@
+namespace kanji.Tests
+{
+using System;
+using System.IO;
+using Mono.Data.Sqlite;
+
+// A fresh kanji.dbx from the shipped kanji.sql in a folder of its own, made the working folder as the program expects.
+static class Database
+{
+	public static void Fresh ()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(dir);
+		Environment.CurrentDirectory = dir;
+		Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "kanji.sql")));
+	}
+
+	public static object Execute (string sql)
+	{
+		using (SqliteConnection connection = new SqliteConnection("Data Source=kanji.dbx"))
+		{
+			connection.Open();
+			return new SqliteCommand(sql, connection).ExecuteScalar();
+		}
+	}
+}
+}

@@ -1476,6 +1476,7 @@ private int iy;
 		this.editgorio5.Text = Conversions.ToString(Conversions.ToInteger(this.editgorio5.Text) + 1);
 		this.editgorio6.Text = Conversions.ToString(Conversions.ToInteger(this.editgorio6.Text) + 1);
 		this.editgorio8.Text = Conversions.ToString(DateAndTime.Now);
+		this.ValidateChildren();
 		this.KanjiInit();
 		try
 		{
@@ -1493,6 +1494,7 @@ private int iy;
 		this.editgorio5.Text = Conversions.ToString(Conversions.ToInteger(this.editgorio5.Text) + 1);
 		this.editgorio7.Text = Conversions.ToString(Conversions.ToInteger(this.editgorio7.Text) + 1);
 		this.editgorio8.Text = Conversions.ToString(DateAndTime.Now);
+		this.ValidateChildren();
 		this.KanjiInit();
 		try
 		{

@@ -59,6 +59,8 @@ private Button _Button2;
 	
 private OleDbCommand _OleDbUpdateCommand1;
 	
+private OleDbCommand _OleDbDeleteCommand1;
+	
 private Button _Button1;
 	
 private PictureBox _Pict;
@@ -742,6 +744,19 @@ private int iy;
 		}
 	}
 
+	internal virtual OleDbCommand OleDbDeleteCommand1
+	{
+		get
+		{
+			return this._OleDbDeleteCommand1;
+		}
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		set
+		{
+			this._OleDbDeleteCommand1 = value;
+		}
+	}
+
 	internal virtual Button Button2
 	{
 		get
@@ -868,6 +883,7 @@ private int iy;
 		this.OleDbInsertCommand1 = new OleDbCommand();
 		this.OleDbDataAdapter1 = new OleDbDataAdapter();
 		this.OleDbUpdateCommand1 = new OleDbCommand();
+		this.OleDbDeleteCommand1 = new OleDbCommand();
 		this.objDsAlpha = new DsAlpha();
 		this.btnLoad = new Button();
 		this.btnUpdate = new Button();
@@ -948,6 +964,10 @@ private int iy;
 		this.OleDbUpdateCommand1.Parameters.Add(new OleDbParameter("gorio7", OleDbType.VarWChar, 0, "gorio7"));
 		this.OleDbUpdateCommand1.Parameters.Add(new OleDbParameter("gorio8", OleDbType.VarWChar, 0, "gorio8"));
 		this.OleDbUpdateCommand1.Parameters.Add(new OleDbParameter("gorio1", OleDbType.VarWChar, 0, "gorio1"));
+		this.OleDbDataAdapter1.DeleteCommand = this.OleDbDeleteCommand1;
+		this.OleDbDeleteCommand1.CommandText = "DELETE FROM t1 WHERE gorio1 = ?";
+		this.OleDbDeleteCommand1.Connection = this.OleDbConnection1;
+		this.OleDbDeleteCommand1.Parameters.Add(new OleDbParameter("gorio1", OleDbType.Integer, 0, "gorio1"));
 		this.objDsAlpha.DataSetName = "DsAlpha";
 		this.objDsAlpha.Locale = new CultureInfo("ja-JP");
 		this.btnLoad.Location = new Point(648, 168);
@@ -1235,6 +1255,7 @@ private int iy;
 	{
 		try
 		{
+			this.btnUpdate.Select();
 			this.UpdateDataSet();
 		}
 		catch (Exception ex)

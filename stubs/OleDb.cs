@@ -87,6 +87,8 @@ public class OleDbDataAdapter
 
 	public OleDbCommand UpdateCommand { get; set; }
 
+	public OleDbCommand DeleteCommand { get; set; }
+
 	public DataTableMappingCollection TableMappings { get; } = new DataTableMappingCollection();
 
 	public int Fill (DataSet dataSet)
@@ -116,6 +118,7 @@ public class OleDbDataAdapter
 		adapter.SelectCommand = OleDbCommand.ToSqlite(this.SelectCommand);
 		adapter.InsertCommand = OleDbCommand.ToSqlite(this.InsertCommand);
 		adapter.UpdateCommand = OleDbCommand.ToSqlite(this.UpdateCommand);
+		adapter.DeleteCommand = OleDbCommand.ToSqlite(this.DeleteCommand);
 		foreach (ICloneable mapping in this.TableMappings)
 		{
 			adapter.TableMappings.Add(mapping.Clone());

@@ -8,10 +8,8 @@ public class StartTests
 	[Fact]
 	public void StartShowsFirstQuestionWithAnswerHidden ()
 	{
-		Database.Fresh();
-		using (DataForm3 form = new DataForm3())
+		using (DataForm3 form = Screen.Start())
 		{
-			form.Show();
 			Assert.Equal("しんぶんをよむ", form.Controls["editgorio2"].Text);
 			Assert.False(form.Controls["editgorio3"].Visible);
 		}
@@ -26,7 +24,7 @@ public class StartTests
 		using (DataForm3 form = new DataForm3())
 		{
 			form.Show();
-			((Button)form.Controls["Button5"]).PerformClick();
+			Screen.Click(form, "Button5");
 			using (Form recent = Application.OpenForms["QuizForm"])
 			{
 				ListBox questions = (ListBox)recent.Controls["QuestionList"];
@@ -36,7 +34,7 @@ public class StartTests
 				Assert.Equal("やまにのぼる", questions.Items[19]);
 				Assert.Equal("心", answers.Items[0]);
 				Assert.False(answers.Visible);
-				((Button)recent.Controls["ToggleAnswerButton"]).PerformClick();
+				Screen.Click(recent, "ToggleAnswerButton");
 				Assert.True(answers.Visible);
 			}
 		}

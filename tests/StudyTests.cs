@@ -10,14 +10,6 @@ using Xunit;
 
 public class StudyTests
 {
-	static DataForm3 Open ()
-	{
-		Database.Fresh();
-		DataForm3 form = new DataForm3();
-		form.Show();
-		return form;
-	}
-
 	static void Raise (Control control, string handler, EventArgs e)
 	{
 		control.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
@@ -32,15 +24,10 @@ public class StudyTests
 		return ((Bitmap)((PictureBox)pad).Image).GetPixel(50, 50);
 	}
 
-	static void Click (DataForm3 form, string button)
-	{
-		((Button)form.Controls[button]).PerformClick();
-	}
-
 	[Fact]
 	public void PadDrawsBlackStrokes ()
 	{
-		using (DataForm3 form = Open())
+		using (DataForm3 form = Screen.Start())
 		{
 			Assert.Equal(Color.Black.ToArgb(), Draw(form).ToArgb());
 		}
@@ -49,10 +36,10 @@ public class StudyTests
 	[Fact]
 	public void ClearWhitensThePad ()
 	{
-		using (DataForm3 form = Open())
+		using (DataForm3 form = Screen.Start())
 		{
 			Draw(form);
-			Click(form, "ClearDrawingButton");
+			Screen.Click(form, "ClearDrawingButton");
 			Assert.Equal(Color.White.ToArgb(), ((Bitmap)((PictureBox)form.Controls["Pict"]).Image).GetPixel(50, 50).ToArgb());
 		}
 	}
@@ -60,11 +47,11 @@ public class StudyTests
 	[Fact]
 	public void LookShowsAndHidesTheAnswer ()
 	{
-		using (DataForm3 form = Open())
+		using (DataForm3 form = Screen.Start())
 		{
-			Click(form, "ToggleReadingButton");
+			Screen.Click(form, "ToggleReadingButton");
 			Assert.True(form.Controls["editgorio3"].Visible);
-			Click(form, "ToggleReadingButton");
+			Screen.Click(form, "ToggleReadingButton");
 			Assert.False(form.Controls["editgorio3"].Visible);
 		}
 	}
@@ -72,7 +59,7 @@ public class StudyTests
 	[Fact]
 	public void HintMosaicCellsFollowTheSlider ()
 	{
-		using (DataForm3 form = Open())
+		using (DataForm3 form = Screen.Start())
 		{
 			TrackBar slider = (TrackBar)form.Controls["GridSizeBar"];
 			PictureBox hint = (PictureBox)form.Controls["Pict2"];
@@ -99,11 +86,11 @@ public class StudyTests
 	[Fact]
 	public void RightSavesCountsAndDateThenShowsNextQuestionClean ()
 	{
-		using (DataForm3 form = Open())
+		using (DataForm3 form = Screen.Start())
 		{
-			Click(form, "ToggleReadingButton");
+			Screen.Click(form, "ToggleReadingButton");
 			Draw(form);
-			Click(form, "Button1");
+			Screen.Click(form, "Button1");
 			Assert.Equal("1 1 0", Database.Execute("SELECT gorio5 || ' ' || gorio6 || ' ' || gorio7 FROM t1 WHERE gorio1 = 6"));
 			Assert.Equal(0L, Database.Execute("SELECT count(*) FROM t1 WHERE gorio8 IS NOT NULL AND gorio1 <> 6"));
 			DsAlpha reloaded = new DsAlpha();
@@ -118,9 +105,9 @@ public class StudyTests
 	[Fact]
 	public void WrongSavesBatsuAndShowsNextQuestion ()
 	{
-		using (DataForm3 form = Open())
+		using (DataForm3 form = Screen.Start())
 		{
-			Click(form, "Button2");
+			Screen.Click(form, "Button2");
 			Assert.Equal("1 0 1", Database.Execute("SELECT gorio5 || ' ' || gorio6 || ' ' || gorio7 FROM t1 WHERE gorio1 = 6 AND gorio8 IS NOT NULL"));
 			Assert.Equal("かわであそぶ", form.Controls["editgorio2"].Text);
 		}
@@ -134,9 +121,9 @@ public class StudyTests
 		Console.SetOut(output);
 		try
 		{
-			using (DataForm3 form = Open())
+			using (DataForm3 form = Screen.Start())
 			{
-				Click(form, "Button4");
+				Screen.Click(form, "Button4");
 			}
 		}
 		finally

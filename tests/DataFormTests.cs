@@ -76,11 +76,8 @@ public class DataFormTests
 	[Fact]
 	public void DeleteOnEmptyListDoesNothing ()
 	{
-		Database.Fresh();
-		Database.Execute("DELETE FROM t1");
-		using (DataForm3 form = new DataForm3())
+		using (DataForm3 form = Screen.Start("DELETE FROM t1"))
 		{
-			form.Show();
 			Screen.Click(form, "btnDelete");
 			Assert.Equal("0 / 0", form.Controls["lblNavLocation"].Text);
 		}

@@ -31,9 +31,13 @@ static class Database
 // The main window on a fresh kanji.dbx, driven through its own controls as a user does.
 static class Screen
 {
-	public static DataForm3 Start ()
+	public static DataForm3 Start (params string[] setup)
 	{
 		Database.Fresh();
+		foreach (string sql in setup)
+		{
+			Database.Execute(sql);
+		}
 		DataForm3 form = new DataForm3();
 		form.Show();
 		return form;

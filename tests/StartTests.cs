@@ -18,12 +18,10 @@ public class StartTests
 	[Fact]
 	public void RecentListsLatestTwentyPractisedWithAnswersHiddenUntilShown ()
 	{
-		Database.Fresh();
-		Database.Execute("INSERT INTO t1 (gorio2, gorio3) SELECT gorio2, gorio3 FROM t1; INSERT INTO t1 (gorio2, gorio3) SELECT gorio2, gorio3 FROM t1;");
-		Database.Execute("UPDATE t1 SET gorio8 = datetime('2026-12-01', '+' || gorio1 || ' hours') WHERE gorio1 > 5");
-		using (DataForm3 form = new DataForm3())
+		using (DataForm3 form = Screen.Start(
+			"INSERT INTO t1 (gorio2, gorio3) SELECT gorio2, gorio3 FROM t1; INSERT INTO t1 (gorio2, gorio3) SELECT gorio2, gorio3 FROM t1;",
+			"UPDATE t1 SET gorio8 = datetime('2026-12-01', '+' || gorio1 || ' hours') WHERE gorio1 > 5"))
 		{
-			form.Show();
 			Screen.Click(form, "Button5");
 			using (Form recent = Application.OpenForms["QuizForm"])
 			{

@@ -1,7 +1,6 @@
 namespace kanji.Tests
 {
 using System;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Reflection;

@@ -1494,8 +1494,8 @@ private int iy;
 
 	private void Button1_Click (object sender, EventArgs e)
 	{
-		this.editgorio5.Text = Conversions.ToString(Conversions.ToInteger(this.editgorio5.Text) + 1);
-		this.editgorio6.Text = Conversions.ToString(Conversions.ToInteger(this.editgorio6.Text) + 1);
+		this.editgorio5.Text = Conversions.ToString(Conversion.Val(this.editgorio5.Text) + 1);
+		this.editgorio6.Text = Conversions.ToString(Conversion.Val(this.editgorio6.Text) + 1);
 		this.editgorio8.Text = Conversions.ToString(DateAndTime.Now);
 		this.ValidateChildren();
 		this.KanjiInit();
@@ -1512,8 +1512,8 @@ private int iy;
 
 	private void Button2_Click (object sender, EventArgs e)
 	{
-		this.editgorio5.Text = Conversions.ToString(Conversions.ToInteger(this.editgorio5.Text) + 1);
-		this.editgorio7.Text = Conversions.ToString(Conversions.ToInteger(this.editgorio7.Text) + 1);
+		this.editgorio5.Text = Conversions.ToString(Conversion.Val(this.editgorio5.Text) + 1);
+		this.editgorio7.Text = Conversions.ToString(Conversion.Val(this.editgorio7.Text) + 1);
 		this.editgorio8.Text = Conversions.ToString(DateAndTime.Now);
 		this.ValidateChildren();
 		this.KanjiInit();

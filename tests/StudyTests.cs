@@ -102,6 +102,19 @@ public class StudyTests
 	}
 
 	[Fact]
+	public void RightOnAnAddedRecordCountsFromBlank ()
+	{
+		using (DataForm3 form = Screen.Start())
+		{
+			Screen.Click(form, "btnAdd");
+			Screen.Type(form, "editgorio1", "11");
+			Screen.Type(form, "editgorio4", "2");
+			Screen.Click(form, "Button1");
+			Assert.Equal("1 1", Database.Execute("SELECT gorio5 || ' ' || gorio6 FROM t1 WHERE gorio1 = 11"));
+		}
+	}
+
+	[Fact]
 	public void WrongSavesBatsuAndShowsNextQuestion ()
 	{
 		using (DataForm3 form = Screen.Start())

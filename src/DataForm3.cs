@@ -1419,6 +1419,8 @@ private int iy;
 			this.myPen.LineJoin = LineJoin.Round;
 			this.g = Graphics.FromImage(this.bmp);
 			this.g.DrawLine(this.myPen, this.ix, this.iy, e.X, e.Y);
+			this.g.Dispose();
+			this.myPen.Dispose();
 			this.Pict.Image = this.bmp;
 			this.ix = e.X;
 			this.iy = e.Y;
@@ -1535,6 +1537,7 @@ private int iy;
 		this.g2.Clear(Color.White);
 		Font font = new Font("MS UI Gothic", 38f);
 		this.g2.DrawString(this.editgorio3.Text, font, Brushes.Black, 0f, 0f);
+		font.Dispose();
 		this.Pict2.Image = this.bmp2;
 		this.g2.Dispose();
 		int cells = Convert.ToInt32(this.GridSizeBar.Value);
@@ -1544,6 +1547,7 @@ private int iy;
 		}
 		int cellWidth = (int)Math.Round((double)this.Pict2.Width / (double)cells);
 		int cellHeight = (int)Math.Round((double)this.Pict2.Height / (double)cells);
+		this.bmp3.Dispose();
 		this.bmp3 = new Bitmap(this.Pict2.Image);
 		for (int row = 0; row <= cells - 1; row++)
 		{
@@ -1575,6 +1579,7 @@ private int iy;
 			}
 		}
 		this.Pict2.Image = this.bmp3;
+		this.bmp2.Dispose();
 	}
 
 	private void Button3_Click (object sender, EventArgs e)

@@ -47,21 +47,21 @@ private OleDbCommand _OleDbSelectCommand1;
 	
 private TextBox _editgorio5;
 	
-private Button _Button4;
+private Button _DictionaryButton;
 	
-private Button _Button3;
+private Button _HintButton;
 	
-private Button _Button5;
+private Button _RecentQuestionsButton;
 	
 private PictureBox _Pict2;
 	
-private Button _Button2;
+private Button _WrongButton;
 	
 private OleDbCommand _OleDbUpdateCommand1;
 	
 private OleDbCommand _OleDbDeleteCommand1;
 	
-private Button _Button1;
+private Button _CorrectButton;
 	
 private PictureBox _Pict;
 	
@@ -710,23 +710,23 @@ private int iy;
 		}
 	}
 
-	internal virtual Button Button1
+	internal virtual Button CorrectButton
 	{
 		get
 		{
-			return this._Button1;
+			return this._CorrectButton;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			if (this._Button1 != null)
+			if (this._CorrectButton != null)
 			{
-				this._Button1.Click -= this.Button1_Click;
+				this._CorrectButton.Click -= this.CorrectButton_Click;
 			}
-			this._Button1 = value;
-			if (this._Button1 != null)
+			this._CorrectButton = value;
+			if (this._CorrectButton != null)
 			{
-				this._Button1.Click += this.Button1_Click;
+				this._CorrectButton.Click += this.CorrectButton_Click;
 			}
 		}
 	}
@@ -757,23 +757,23 @@ private int iy;
 		}
 	}
 
-	internal virtual Button Button2
+	internal virtual Button WrongButton
 	{
 		get
 		{
-			return this._Button2;
+			return this._WrongButton;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			if (this._Button2 != null)
+			if (this._WrongButton != null)
 			{
-				this._Button2.Click -= this.Button2_Click;
+				this._WrongButton.Click -= this.WrongButton_Click;
 			}
-			this._Button2 = value;
-			if (this._Button2 != null)
+			this._WrongButton = value;
+			if (this._WrongButton != null)
 			{
-				this._Button2.Click += this.Button2_Click;
+				this._WrongButton.Click += this.WrongButton_Click;
 			}
 		}
 	}
@@ -791,44 +791,44 @@ private int iy;
 		}
 	}
 
-	internal virtual Button Button3
+	internal virtual Button HintButton
 	{
 		get
 		{
-			return this._Button3;
+			return this._HintButton;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			if (this._Button3 != null)
+			if (this._HintButton != null)
 			{
-				this._Button3.Click -= this.Button3_Click;
+				this._HintButton.Click -= this.HintButton_Click;
 			}
-			this._Button3 = value;
-			if (this._Button3 != null)
+			this._HintButton = value;
+			if (this._HintButton != null)
 			{
-				this._Button3.Click += this.Button3_Click;
+				this._HintButton.Click += this.HintButton_Click;
 			}
 		}
 	}
 
-	internal virtual Button Button4
+	internal virtual Button DictionaryButton
 	{
 		get
 		{
-			return this._Button4;
+			return this._DictionaryButton;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			if (this._Button4 != null)
+			if (this._DictionaryButton != null)
 			{
-				this._Button4.Click -= this.Button4_Click;
+				this._DictionaryButton.Click -= this.DictionaryButton_Click;
 			}
-			this._Button4 = value;
-			if (this._Button4 != null)
+			this._DictionaryButton = value;
+			if (this._DictionaryButton != null)
 			{
-				this._Button4.Click += this.Button4_Click;
+				this._DictionaryButton.Click += this.DictionaryButton_Click;
 			}
 		}
 	}
@@ -854,23 +854,23 @@ private int iy;
 		}
 	}
 
-	internal virtual Button Button5
+	internal virtual Button RecentQuestionsButton
 	{
 		get
 		{
-			return this._Button5;
+			return this._RecentQuestionsButton;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			if (this._Button5 != null)
+			if (this._RecentQuestionsButton != null)
 			{
-				this._Button5.Click -= this.Button5_Click;
+				this._RecentQuestionsButton.Click -= this.RecentQuestionsButton_Click;
 			}
-			this._Button5 = value;
-			if (this._Button5 != null)
+			this._RecentQuestionsButton = value;
+			if (this._RecentQuestionsButton != null)
 			{
-				this._Button5.Click += this.Button5_Click;
+				this._RecentQuestionsButton.Click += this.RecentQuestionsButton_Click;
 			}
 		}
 	}
@@ -915,13 +915,13 @@ private int iy;
 		this.ToggleReadingButton = new Button();
 		this.ClearDrawingButton = new Button();
 		this.Pict = new PictureBox();
-		this.Button1 = new Button();
-		this.Button2 = new Button();
+		this.CorrectButton = new Button();
+		this.WrongButton = new Button();
 		this.Pict2 = new PictureBox();
-		this.Button3 = new Button();
-		this.Button4 = new Button();
+		this.HintButton = new Button();
+		this.DictionaryButton = new Button();
 		this.GridSizeBar = new TrackBar();
-		this.Button5 = new Button();
+		this.RecentQuestionsButton = new Button();
 		((ISupportInitialize)this.objDsAlpha).BeginInit();
 		((ISupportInitialize)this.GridSizeBar).BeginInit();
 		this.SuspendLayout();
@@ -1132,16 +1132,16 @@ private int iy;
 		this.Pict.Size = new Size(376, 272);
 		this.Pict.TabIndex = 32;
 		this.Pict.TabStop = false;
-		this.Button1.Location = new Point(400, 280);
-		this.Button1.Name = "Button1";
-		this.Button1.Size = new Size(48, 48);
-		this.Button1.TabIndex = 35;
-		this.Button1.Text = "○";
-		this.Button2.Location = new Point(400, 336);
-		this.Button2.Name = "Button2";
-		this.Button2.Size = new Size(48, 48);
-		this.Button2.TabIndex = 36;
-		this.Button2.Text = "×";
+		this.CorrectButton.Location = new Point(400, 280);
+		this.CorrectButton.Name = "CorrectButton";
+		this.CorrectButton.Size = new Size(48, 48);
+		this.CorrectButton.TabIndex = 35;
+		this.CorrectButton.Text = "○";
+		this.WrongButton.Location = new Point(400, 336);
+		this.WrongButton.Name = "WrongButton";
+		this.WrongButton.Size = new Size(48, 48);
+		this.WrongButton.TabIndex = 36;
+		this.WrongButton.Text = "×";
 		this.Pict2.BackColor = Color.White;
 		this.Pict2.BorderStyle = BorderStyle.FixedSingle;
 		this.Pict2.Location = new Point(296, 8);
@@ -1149,17 +1149,17 @@ private int iy;
 		this.Pict2.Size = new Size(128, 64);
 		this.Pict2.TabIndex = 37;
 		this.Pict2.TabStop = false;
-		this.Button3.Location = new Point(368, 104);
-		this.Button3.Name = "Button3";
-		this.Button3.Size = new Size(64, 24);
-		this.Button3.TabIndex = 38;
-		this.Button3.Text = "ヒント";
-		this.Button3.Visible = false;
-		this.Button4.Location = new Point(264, 136);
-		this.Button4.Name = "Button4";
-		this.Button4.Size = new Size(40, 32);
-		this.Button4.TabIndex = 40;
-		this.Button4.Text = "辞書";
+		this.HintButton.Location = new Point(368, 104);
+		this.HintButton.Name = "HintButton";
+		this.HintButton.Size = new Size(64, 24);
+		this.HintButton.TabIndex = 38;
+		this.HintButton.Text = "ヒント";
+		this.HintButton.Visible = false;
+		this.DictionaryButton.Location = new Point(264, 136);
+		this.DictionaryButton.Name = "DictionaryButton";
+		this.DictionaryButton.Size = new Size(40, 32);
+		this.DictionaryButton.TabIndex = 40;
+		this.DictionaryButton.Text = "辞書";
 		this.GridSizeBar.Location = new Point(296, 72);
 		this.GridSizeBar.Maximum = 40;
 		this.GridSizeBar.Minimum = 4;
@@ -1168,21 +1168,21 @@ private int iy;
 		this.GridSizeBar.SmallChange = 2;
 		this.GridSizeBar.TabIndex = 41;
 		this.GridSizeBar.Value = 4;
-		this.Button5.Location = new Point(384, 136);
-		this.Button5.Name = "Button5";
-		this.Button5.Size = new Size(64, 32);
-		this.Button5.TabIndex = 42;
-		this.Button5.Text = "ここ20問";
+		this.RecentQuestionsButton.Location = new Point(384, 136);
+		this.RecentQuestionsButton.Name = "RecentQuestionsButton";
+		this.RecentQuestionsButton.Size = new Size(64, 32);
+		this.RecentQuestionsButton.TabIndex = 42;
+		this.RecentQuestionsButton.Text = "ここ20問";
 		this.AutoScaleBaseSize = new Size(5, 12);
 		this.BackColor = Color.FromArgb(224, 224, 230);
 		this.ClientSize = new Size(458, 471);
-		this.Controls.Add(this.Button5);
-		this.Controls.Add(this.Button3);
+		this.Controls.Add(this.RecentQuestionsButton);
+		this.Controls.Add(this.HintButton);
 		this.Controls.Add(this.GridSizeBar);
-		this.Controls.Add(this.Button4);
+		this.Controls.Add(this.DictionaryButton);
 		this.Controls.Add(this.Pict2);
-		this.Controls.Add(this.Button2);
-		this.Controls.Add(this.Button1);
+		this.Controls.Add(this.WrongButton);
+		this.Controls.Add(this.CorrectButton);
 		this.Controls.Add(this.ToggleReadingButton);
 		this.Controls.Add(this.ClearDrawingButton);
 		this.Controls.Add(this.Pict);
@@ -1494,7 +1494,7 @@ private int iy;
 		this.GridSizeBar.Value = 4;
 	}
 
-	private void Button1_Click (object sender, EventArgs e)
+	private void CorrectButton_Click (object sender, EventArgs e)
 	{
 		this.editgorio5.Text = Conversions.ToString(Conversion.Val(this.editgorio5.Text) + 1);
 		this.editgorio6.Text = Conversions.ToString(Conversion.Val(this.editgorio6.Text) + 1);
@@ -1512,7 +1512,7 @@ private int iy;
 		this.objDsAlpha_PositionChanged();
 	}
 
-	private void Button2_Click (object sender, EventArgs e)
+	private void WrongButton_Click (object sender, EventArgs e)
 	{
 		this.editgorio5.Text = Conversions.ToString(Conversion.Val(this.editgorio5.Text) + 1);
 		this.editgorio7.Text = Conversions.ToString(Conversion.Val(this.editgorio7.Text) + 1);
@@ -1582,13 +1582,13 @@ private int iy;
 		this.bmp2.Dispose();
 	}
 
-	private void Button3_Click (object sender, EventArgs e)
+	private void HintButton_Click (object sender, EventArgs e)
 	{
 		this.Pict2.Visible = true;
 		this.doHint();
 	}
 
-	private void Button4_Click (object sender, EventArgs e)
+	private void DictionaryButton_Click (object sender, EventArgs e)
 	{
 		object browser = Interaction.CreateObject("InternetExplorer.application");
 		LateBinding.LateSet(browser, null, "Visible", new object[]
@@ -1606,7 +1606,7 @@ private int iy;
 		this.doHint();
 	}
 
-	private void Button5_Click (object sender, EventArgs e)
+	private void RecentQuestionsButton_Click (object sender, EventArgs e)
 	{
 		QuizForm quizForm = new QuizForm();
 		quizForm.Show();

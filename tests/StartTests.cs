@@ -22,7 +22,7 @@ public class StartTests
 			"INSERT INTO t1 (gorio2, gorio3) SELECT gorio2, gorio3 FROM t1; INSERT INTO t1 (gorio2, gorio3) SELECT gorio2, gorio3 FROM t1;",
 			"UPDATE t1 SET gorio8 = datetime('2026-12-01', '+' || gorio1 || ' hours') WHERE gorio1 > 5"))
 		{
-			Screen.Click(form, "Button5");
+			Screen.Click(form, "RecentQuestionsButton");
 			using (Form recent = Application.OpenForms["QuizForm"])
 			{
 				ListBox questions = (ListBox)recent.Controls["QuestionList"];

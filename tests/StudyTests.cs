@@ -89,7 +89,7 @@ public class StudyTests
 		{
 			Screen.Click(form, "ToggleReadingButton");
 			Draw(form);
-			Screen.Click(form, "Button1");
+			Screen.Click(form, "CorrectButton");
 			Assert.Equal("1 1 0", Database.Execute("SELECT gorio5 || ' ' || gorio6 || ' ' || gorio7 FROM t1 WHERE gorio1 = 6"));
 			Assert.Equal(0L, Database.Execute("SELECT count(*) FROM t1 WHERE gorio8 IS NOT NULL AND gorio1 <> 6"));
 			DsAlpha reloaded = new DsAlpha();
@@ -109,7 +109,7 @@ public class StudyTests
 			Screen.Click(form, "btnAdd");
 			Screen.Type(form, "editgorio1", "11");
 			Screen.Type(form, "editgorio4", "2");
-			Screen.Click(form, "Button1");
+			Screen.Click(form, "CorrectButton");
 			Assert.Equal("1 1", Database.Execute("SELECT gorio5 || ' ' || gorio6 FROM t1 WHERE gorio1 = 11"));
 		}
 	}
@@ -119,7 +119,7 @@ public class StudyTests
 	{
 		using (DataForm3 form = Screen.Start())
 		{
-			Screen.Click(form, "Button2");
+			Screen.Click(form, "WrongButton");
 			Assert.Equal("1 0 1", Database.Execute("SELECT gorio5 || ' ' || gorio6 || ' ' || gorio7 FROM t1 WHERE gorio1 = 6 AND gorio8 IS NOT NULL"));
 			Assert.Equal("かわであそぶ", form.Controls["editgorio2"].Text);
 		}
@@ -135,7 +135,7 @@ public class StudyTests
 		{
 			using (DataForm3 form = Screen.Start())
 			{
-				Screen.Click(form, "Button4");
+				Screen.Click(form, "DictionaryButton");
 			}
 		}
 		finally

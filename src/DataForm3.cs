@@ -67,7 +67,7 @@ private PictureBox _Pict;
 	
 private Button _ClearDrawingButton;
 	
-private Button _ToggleReadingButton;
+private Button _ToggleAnswerButton;
 	
 private Button _btnCancel;
 	
@@ -643,23 +643,23 @@ private int iy;
 		}
 	}
 
-	internal virtual Button ToggleReadingButton
+	internal virtual Button ToggleAnswerButton
 	{
 		get
 		{
-			return this._ToggleReadingButton;
+			return this._ToggleAnswerButton;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		set
 		{
-			if (this._ToggleReadingButton != null)
+			if (this._ToggleAnswerButton != null)
 			{
-				this._ToggleReadingButton.Click -= this.ToggleReadingButton_Click;
+				this._ToggleAnswerButton.Click -= this.ToggleAnswerButton_Click;
 			}
-			this._ToggleReadingButton = value;
-			if (this._ToggleReadingButton != null)
+			this._ToggleAnswerButton = value;
+			if (this._ToggleAnswerButton != null)
 			{
-				this._ToggleReadingButton.Click += this.ToggleReadingButton_Click;
+				this._ToggleAnswerButton.Click += this.ToggleAnswerButton_Click;
 			}
 		}
 	}
@@ -844,12 +844,12 @@ private int iy;
 		{
 			if (this._GridSizeBar != null)
 			{
-				this._GridSizeBar.Scroll -= this.TrackBar1_Scroll;
+				this._GridSizeBar.Scroll -= this.GridSizeBar_Scroll;
 			}
 			this._GridSizeBar = value;
 			if (this._GridSizeBar != null)
 			{
-				this._GridSizeBar.Scroll += this.TrackBar1_Scroll;
+				this._GridSizeBar.Scroll += this.GridSizeBar_Scroll;
 			}
 		}
 	}
@@ -912,7 +912,7 @@ private int iy;
 		this.btnAdd = new Button();
 		this.btnDelete = new Button();
 		this.btnCancel = new Button();
-		this.ToggleReadingButton = new Button();
+		this.ToggleAnswerButton = new Button();
 		this.ClearDrawingButton = new Button();
 		this.Pict = new PictureBox();
 		this.CorrectButton = new Button();
@@ -1115,11 +1115,11 @@ private int iy;
 		this.btnCancel.Size = new Size(84, 23);
 		this.btnCancel.TabIndex = 28;
 		this.btnCancel.Text = "キャンセル(&C)";
-		this.ToggleReadingButton.Location = new Point(312, 136);
-		this.ToggleReadingButton.Name = "ToggleReadingButton";
-		this.ToggleReadingButton.Size = new Size(40, 32);
-		this.ToggleReadingButton.TabIndex = 34;
-		this.ToggleReadingButton.Text = "見る";
+		this.ToggleAnswerButton.Location = new Point(312, 136);
+		this.ToggleAnswerButton.Name = "ToggleAnswerButton";
+		this.ToggleAnswerButton.Size = new Size(40, 32);
+		this.ToggleAnswerButton.TabIndex = 34;
+		this.ToggleAnswerButton.Text = "見る";
 		this.ClearDrawingButton.Location = new Point(392, 416);
 		this.ClearDrawingButton.Name = "ClearDrawingButton";
 		this.ClearDrawingButton.Size = new Size(40, 32);
@@ -1183,7 +1183,7 @@ private int iy;
 		this.Controls.Add(this.Pict2);
 		this.Controls.Add(this.WrongButton);
 		this.Controls.Add(this.CorrectButton);
-		this.Controls.Add(this.ToggleReadingButton);
+		this.Controls.Add(this.ToggleAnswerButton);
 		this.Controls.Add(this.ClearDrawingButton);
 		this.Controls.Add(this.Pict);
 		this.Controls.Add(this.btnLoad);
@@ -1451,7 +1451,7 @@ private int iy;
 		}
 	}
 
-	private void ToggleReadingButton_Click (object sender, EventArgs e)
+	private void ToggleAnswerButton_Click (object sender, EventArgs e)
 	{
 		if (this.editgorio3.Visible)
 		{
@@ -1601,7 +1601,7 @@ private int iy;
 		}, null, null);
 	}
 
-	private void TrackBar1_Scroll (object sender, EventArgs e)
+	private void GridSizeBar_Scroll (object sender, EventArgs e)
 	{
 		this.doHint();
 	}

@@ -53,7 +53,7 @@ public class DataFormTests
 			Screen.Click(form, "btnAdd");
 			Screen.Type(form, "editgorio1", "11");
 			Screen.Type(form, "editgorio2", "ふじさんにのぼる");
-			Screen.Click(form, "ToggleReadingButton");
+			Screen.Click(form, "ToggleAnswerButton");
 			Screen.Type(form, "editgorio3", "富士山");
 			Screen.Click(form, "btnUpdate");
 			Assert.Equal("ふじさんにのぼる 富士山", Database.Execute("SELECT gorio2 || ' ' || gorio3 FROM t1 WHERE gorio1 = 11 AND gorio8 IS NULL"));

@@ -48,9 +48,9 @@ public class StudyTests
 	{
 		using (DataForm3 form = Screen.Start())
 		{
-			Screen.Click(form, "ToggleReadingButton");
+			Screen.Click(form, "ToggleAnswerButton");
 			Assert.True(form.Controls["editgorio3"].Visible);
-			Screen.Click(form, "ToggleReadingButton");
+			Screen.Click(form, "ToggleAnswerButton");
 			Assert.False(form.Controls["editgorio3"].Visible);
 		}
 	}
@@ -87,7 +87,7 @@ public class StudyTests
 	{
 		using (DataForm3 form = Screen.Start())
 		{
-			Screen.Click(form, "ToggleReadingButton");
+			Screen.Click(form, "ToggleAnswerButton");
 			Draw(form);
 			Screen.Click(form, "CorrectButton");
 			Assert.Equal("1 1 0", Database.Execute("SELECT gorio5 || ' ' || gorio6 || ' ' || gorio7 FROM t1 WHERE gorio1 = 6"));

@@ -1304,12 +1304,7 @@ private int iy;
 
 	private void objDsAlpha_PositionChanged ()
 	{
-		this.lblNavLocation.Text = string.Concat(new string[]
-		{
-			(this.BindingContext[this.objDsAlpha, "s1"].Position + 1).ToString(),
-			" / ",
-			this.BindingContext[this.objDsAlpha, "s1"].Count.ToString()
-		});
+		this.lblNavLocation.Text = (this.BindingContext[this.objDsAlpha, "s1"].Position + 1).ToString() + " / " + this.BindingContext[this.objDsAlpha, "s1"].Count.ToString();
 	}
 
 	private void btnCancelAll_Click (object sender, EventArgs e)
@@ -1540,13 +1535,13 @@ private int iy;
 		font.Dispose();
 		this.Pict2.Image = this.bmp2;
 		this.g2.Dispose();
-		int cells = Convert.ToInt32(this.GridSizeBar.Value);
+		int cells = this.GridSizeBar.Value;
 		if (cells == 0)
 		{
 			cells = 4;
 		}
-		int cellWidth = (int)Math.Round((double)this.Pict2.Width / (double)cells);
-		int cellHeight = (int)Math.Round((double)this.Pict2.Height / (double)cells);
+		int cellWidth = (int)Math.Round((double)this.Pict2.Width / cells);
+		int cellHeight = (int)Math.Round((double)this.Pict2.Height / cells);
 		this.bmp3.Dispose();
 		this.bmp3 = new Bitmap(this.Pict2.Image);
 		for (int row = 0; row <= cells - 1; row++)
@@ -1561,11 +1556,11 @@ private int iy;
 						if (col * cellWidth + x < this.Pict2.Width && row * cellHeight + y < this.Pict2.Height)
 						{
 							Color pixel = this.bmp3.GetPixel(col * cellWidth + x, row * cellHeight + y);
-							shade += (int)pixel.R;
+							shade += pixel.R;
 						}
 					}
 				}
-				shade = (int)Math.Round((double)shade / (double)(cellWidth * cellHeight));
+				shade = (int)Math.Round((double)shade / (cellWidth * cellHeight));
 				for (int y = 0; y <= cellHeight - 1; y++)
 				{
 					for (int x = 0; x <= cellWidth - 1; x++)
@@ -1608,8 +1603,7 @@ private int iy;
 
 	private void RecentQuestionsButton_Click (object sender, EventArgs e)
 	{
-		QuizForm quizForm = new QuizForm();
-		quizForm.Show();
+		new QuizForm().Show();
 	}
 
 }
